@@ -66,7 +66,7 @@ namespace PSX.NET.MSFS.Shared
             // Each difference is folded so a wrap such as crossing the date line gives the short
             // change, not a near-full turn.
             double latitudeDiff = MathHelper.OptimumAngle(aircraftCentre.LatitudeDeg - aircraftCentreMemory.LatitudeDeg, 90);
-            double longitudeDiff = MathHelper.OptimumAngle(aircraftCentre.LongitudeDeg - aircraftCentreMemory.LongitudeDeg, 180);
+            double longitudeDiff = MathHelper.OptimumAngle(aircraftCentre.LongitudeDeg - aircraftCentreMemory.LongitudeDeg, 360);
             double altitudeDiff = aircraftCentre.AltitudeM - aircraftCentreMemory.AltitudeM;
             double headingDiff = MathHelper.OptimumAngle(aircraftCentre.HeadingDeg - aircraftCentreMemory.HeadingDeg, 360);
             double pitchDiff = MathHelper.OptimumAngle(aircraftCentre.PitchDeg - aircraftCentreMemory.PitchDeg, 180);
@@ -139,7 +139,7 @@ namespace PSX.NET.MSFS.Shared
             // greater than this, the actual change causing the same location will be the remainder in the other direction.
             // This is important to handle the date line wrapping correctly
             var latitudeDiff = OptimumAngle(newModel.LatitudeDeg - oldModel.LatitudeDeg, 90);
-            var longitudeDiff = OptimumAngle(newModel.LongitudeDeg - oldModel.LongitudeDeg, 180);
+            var longitudeDiff = OptimumAngle(newModel.LongitudeDeg - oldModel.LongitudeDeg, 360);
 
             // Altitude doesn't contain wraparounds, this is difference is fine
             var altitudeDiff = newModel.AltitudeM - oldModel.AltitudeM;
@@ -150,7 +150,7 @@ namespace PSX.NET.MSFS.Shared
             var pitchDiff = OptimumAngle(newModel.PitchDeg - oldModel.PitchDeg, 180);
             var bankDiff = OptimumAngle(newModel.BankDeg - oldModel.BankDeg, 360);
 
-            newModel.LongitudeDegSec = latitudeDiff / dT;
+            newModel.LatitudeDegSec = latitudeDiff / dT;
             newModel.LongitudeDegSec = longitudeDiff / dT;
             newModel.AltitudeMSec = altitudeDiff / dT;
             newModel.HeadingDegSec = headingDiff / dT;
@@ -210,7 +210,7 @@ namespace PSX.NET.MSFS.Shared
         }
 
         // Optimum angle is based on the difference between the wrapped values of an angle between two measures. This can either be latitude (up to 90) or longitude/heading (up to 180)
-        // Essentially it means if the actual value is greater than 90 (heading/long) or 45 (lat), the true answer must be the "remainder" (difference between angle and 90,180,45).
+        // Essentially it means if the actual value is greater than 180 (heading/long) or 45 (lat), the true answer must be the "remainder" (difference between angle and 90,180,45).
         // Another important use is to correct headings to account for local mag variation - as the mag variation means the true value would be out of the 180 range, so we correct it here.
         // e.g. For 175º with mag variation 10º, it is currently 185º, whereas we want it to be -175º.
         private static double OptimumAngle(double difference, double wrapPoint)

@@ -12,6 +12,7 @@ namespace PSX.NET.MSFS.Shared
         public double PitchDeg;
         public double BankDeg;
 
+        public double LatitudeDegSec;
         public double LongitudeDegSec;
         public double AltitudeMSec;
         public double HeadingDegSec;
