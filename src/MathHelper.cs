@@ -45,16 +45,16 @@ namespace PSX.NET.MSFS.Shared
 
             // First, we need to translate the long/lat/alt of the flight deck coordinate into the centre of the model coordinate
             // We ignore things like the bank angle because that is almost the same except is a slightly shorter radius
-            var translated = MathHelper.GetTranslatedLatLon(flightDeck.LatitudeDeg, flightDeck.LongitudeDeg, flightDeck.HeadingDeg, 28.194000000000003);
+            var translated = MathHelper.GetTranslatedLatLon(flightDeck.LatitudeDeg, flightDeck.LongitudeDeg, flightDeck.HeadingDeg, 92.5 * 0.3048);
             // Lowers the altitude by a fixed offset plus a term that grows with pitch. At 10º
             // pitch: 28.41 + 92.5 * sin(10º) ≈ 44.5 ft below the deck.
-            var altitudeMetres = flightDeck.AltitudeMslFt - (28.412073 + 92.5 * Math.Sin(flightDeck.PitchDeg * MathHelper.DegToRad));
+            var altitudeFt = flightDeck.AltitudeMslFt - (28.412073 + 92.5 * Math.Sin(flightDeck.PitchDeg * MathHelper.DegToRad));
 
             var aircraftCentre = new FlightModel()
             {
                 LatitudeDeg = translated.LatitudeDeg,
                 LongitudeDeg = translated.LongitudeDeg,
-                AltitudeM = altitudeMetres / 3.2808,
+                AltitudeM = altitudeFt / 3.2808,
                 PitchDeg = -flightDeck.PitchDeg,
                 BankDeg = flightDeck.BankDeg,
                 HeadingDeg = flightDeck.HeadingDeg,
@@ -99,20 +99,20 @@ namespace PSX.NET.MSFS.Shared
             double heading = (sourceHeadingDeg + 180d) * MathHelper.DegToRad;
             // Distance is turned into an angular distance via feet and FT2RAD: 28.194 m ≈ 92.5 ft
             // ≈ 4.43e-6 rad.
-            var altitudeFt = metersToTranslate * 3.28084 * MathHelper.FT2RAD;
+            var distanceRad = metersToTranslate * 3.28084 * MathHelper.FT2RAD;
 
-            double sinAltitude = Math.Sin(altitudeFt);
-            double cosAltitude = Math.Cos(altitudeFt);
+            double sinDistance = Math.Sin(distanceRad);
+            double cosDistance = Math.Cos(distanceRad);
             double cosHeading = Math.Cos(heading);
             double latitude = sourceLatDeg * MathHelper.DegToRad;
             double cosLatitude = Math.Cos(latitude);
             double sinLatitude = Math.Sin(latitude);
-            double newLatitude = Math.Asin(sinLatitude * cosAltitude + cosLatitude * sinAltitude * cosHeading);
-            double arg1 = Math.Sin(heading) * sinAltitude * cosLatitude;
-            double arg2 = cosAltitude - sinLatitude * Math.Sin(newLatitude);
-            double delta_longitude = Math.Atan2(arg1, arg2);
+            double newLatitude = Math.Asin(sinLatitude * cosDistance + cosLatitude * sinDistance * cosHeading);
+            double arg1 = Math.Sin(heading) * sinDistance * cosLatitude;
+            double arg2 = cosDistance - sinLatitude * Math.Sin(newLatitude);
+            double deltaLongitude = Math.Atan2(arg1, arg2);
             // Applies the longitude change and wraps it into range before the bounds checks below.
-            double newLongitude = -(-sourceLongDeg * MathHelper.DegToRad - delta_longitude + Math.PI) % MathHelper.TWOPI + Math.PI;
+            double newLongitude = -(-sourceLongDeg * MathHelper.DegToRad - deltaLongitude + Math.PI) % MathHelper.TWOPI + Math.PI;
             if (newLongitude < -Math.PI)
                 newLongitude += MathHelper.TWOPI;
             else if (newLongitude > Math.PI)
