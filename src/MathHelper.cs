@@ -260,13 +260,13 @@ namespace PSX.NET.MSFS.Shared
         /// </summary>
         public static double WraparoundPitch(double angle)
         {
-            if ((angle) > 90)
+            if (angle > 90)
             {
-                return 180 - (angle);
+                return 180 - angle;
             }
-            else if ((angle) < -90)
+            else if (angle < -90)
             {
-                return -(180 + (angle));
+                return -(180 + angle);
             }
             return angle;
         }

@@ -10,7 +10,7 @@ namespace PSX.NET.MSFS.Shared
         {
             // Only the exact string "1" sets the brake; anything else, including "01" or " 1",
             // releases it.
-            Set = data == "1" ? true : false;
+            Set = data == "1";
         }
     }
 }
